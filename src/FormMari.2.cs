@@ -499,6 +499,52 @@ namespace MARI
                 col.SortMode = DataGridViewColumnSortMode.NotSortable;
             }
         }
+
+        /// <summary>
+        /// Colours every numeric cell from column 1 on whose value is below the guideline's value in
+        /// the same column, the rule CheckMarginExcel applies to the report. "*" and empty cells
+        /// and columns past the guideline's margins are left alone.
+        /// </summary>
+        public void CheckMargin(DataGridView dGvTbl, DataRow guideline)
+        {
+            int columnCount = Math.Min(dGvTbl.Columns.Count, guideline.Table.Columns.Count);
+            foreach (DataGridViewRow row in dGvTbl.Rows)
+            {
+                for (int cn = 1; cn < columnCount; cn++)
+                {
+                    if (double.TryParse(Convert.ToString(row.Cells[cn].Value), out double margin) && margin < Convert.ToDouble(guideline[cn]))
+                    {
+                        row.Cells[cn].Style.BackColor = System.Drawing.Color.Yellow;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// A copy of the table with string columns in which 255, the parser's stand-in for "*",
+        /// reads "*" again.
+        /// </summary>
+        public DataTable PutStarToDT(DataTable srcDT)
+        {
+            DataTable starDT = new DataTable();
+            foreach (DataColumn col in srcDT.Columns)
+            {
+                starDT.Columns.Add(col.ColumnName, typeof(String));
+            }
+            foreach (DataRow row in srcDT.Rows)
+            {
+                starDT.Rows.Add(row.ItemArray.Select(value => !(value is string) && Convert.ToString(value) == "255" ? "*" : Convert.ToString(value)).ToArray<object>());
+            }
+            return starDT;
+        }
+
+        /// <summary>
+        /// The label and the 14 margins of a rank in the column order of AddRmtResultColumns.
+        /// </summary>
+        private object[] RankMarginItems(RankMarginData rmt)
+        {
+            return new object[] { rmt.Label, rmt.RxDqsn, rmt.RxDqsp, rmt.RxVn, rmt.RxVp, rmt.TxDqn, rmt.TxDqp, rmt.TxVn, rmt.TxVp, rmt.Cmdn, rmt.Cmdp, rmt.CmdVn, rmt.CmdVp, rmt.Ctln, rmt.Ctlp };
+        }
         #endregion Utilities Area
         private void ShowSystemInformation(int index)
         {

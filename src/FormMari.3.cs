@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using NaturalSort.Extension;
 
 namespace MARI
 {
@@ -15,7 +18,12 @@ namespace MARI
             }
         }
 
-        private void PerRankTblChangedByUser()
+        private void dGvPerRankTbl_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            PerRankTblChangedByUser();
+        }
+
+        private int SelectedLogIndex()
         {
             // The combo box lists only logs that have rank margin results, so its index is mapped
             // back to LogList by stepping past each skipped log up to and including the target.
@@ -29,6 +37,66 @@ namespace MARI
                     indexLog += 1;
                 }
             }
+            return indexLog;
+        }
+
+        /// <summary>
+        /// Shows the picked log on the second tab: its system information, its ranks and summary
+        /// against its own guideline, what falls short, and the first rank's lanes.
+        /// </summary>
+        private void comboBoxRmtResults_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            SerialLog log = LogList[SelectedLogIndex()];
+            tbPlatformPL.Text = log.Platform;
+            tbBiosIdPL.Text = log.BiosId;
+            tbRcVersionPL.Text = log.RcVersion;
+            tbProcessorPL.Text = log.Processor;
+            tbSteppingPL.Text = log.Stepping;
+            tbMemSpeedPL.Text = log.MemSpeed;
+            tbMemVddPL.Text = log.MemVdd;
+
+            RmtPerRankTbl.Clear();
+            foreach (RankMarginData rmt in log.RankMarginResult)
+            {
+                RmtPerRankTbl.Rows.Add(RankMarginItems(rmt));
+            }
+            RmtPerRankTblStr = PutStarToDT(RmtPerRankTbl);
+            dGvPerRankTbl.DataSource = RmtPerRankTblStr;
+            dGvPerRankTbl.Columns[0].Width = 120;
+            CheckMargin(dGvPerRankTbl, log.Guideline);
+            DisableDgvSort(dGvPerRankTbl);
+
+            DataTable perRankSum = new DataTable();
+            AddRmtResultColumns(perRankSum, "Summary", 1);
+            perRankSum.Rows.Add(log.Guideline.ItemArray);
+            DataRow worstCase = perRankSum.Rows.Add(RankMarginItems(log.GetWorstRankMargin()));
+            dGvPerRankSum.DataSource = perRankSum;
+            dGvPerRankSum.Columns[0].Width = 250;
+            CheckMargin(dGvPerRankSum, log.Guideline);
+
+            tbObservation.Clear();
+            for (int cn = 1; cn < perRankSum.Columns.Count; cn++)
+            {
+                if ((int)worstCase[cn] < (int)log.Guideline[cn])
+                {
+                    tbObservation.AppendText(perRankSum.Columns[cn].ColumnName + " worst case " + worstCase[cn] + " is below the guideline " + log.Guideline[cn] + ".\r\n");
+                }
+            }
+            if (tbObservation.TextLength == 0)
+            {
+                tbObservation.AppendText("All worst case margins meet " + log.Guideline[0] + ".\r\n");
+            }
+
+            lbRankOkPL.Enabled = log.RankMarginResult.Count > 0;
+            lbLaneOkPL.Enabled = log.LaneMarginResult.Count > 0;
+            LaneMarginViewer(log.LaneMarginResult.Count > 0);
+            dGvPerRankTbl.CurrentCell = dGvPerRankTbl[0, 0];
+            PerRankTblChangedByUser();
+        }
+
+        private void PerRankTblChangedByUser()
+        {
+            int indexLog = SelectedLogIndex();
 
             int indexPerRankRow = dGvPerRankTbl.CurrentCell.RowIndex;
             RmtPerLaneTbl.Clear();
@@ -114,6 +182,25 @@ namespace MARI
         {
             FormF2 f2 = new FormF2();
             f2.Show();
+        }
+
+        private void btnAbout_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show(Application.ProductName + " " + Application.ProductVersion, "About " + Application.ProductName);
+        }
+
+        /// <summary>
+        /// Windows' natural order of file names (file2 before file10, case ignored). shlwapi.dll
+        /// is not there under Mono, so the comparison is handed on to NaturalSort.Extension.
+        /// </summary>
+        internal static class NativeMethods
+        {
+            private static readonly IComparer<string> NaturalComparer = StringComparison.OrdinalIgnoreCase.WithNaturalSort();
+
+            public static int StrCmpLogicalW(string psz1, string psz2)
+            {
+                return NaturalComparer.Compare(psz1, psz2);
+            }
         }
 
         private void btnAnalysis_Click(object sender, EventArgs e)

@@ -10,6 +10,43 @@ namespace MARI
 {
     public partial class FormMari : Form
     {
+        private void btnOpenFiles_Click(object sender, EventArgs e)
+        {
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                StartLogParser(openFileDialog1.FileNames);
+            }
+        }
+
+        private void dGvRmtTbl_DragEnter(object sender, DragEventArgs e)
+        {
+            e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
+        }
+
+        private void dGvRmtTbl_DragDrop(object sender, DragEventArgs e)
+        {
+            StartLogParser((string[])e.Data.GetData(DataFormats.FileDrop));
+        }
+
+        /// <summary>
+        /// Parses the files on bwLogParser. The logs are added to those already loaded; Clear
+        /// starts over.
+        /// </summary>
+        private void StartLogParser(string[] files)
+        {
+            InputFiles = files;
+            Aborted = false;
+            tbConsoleOutput.AppendText("Open file " + InputFiles[0] + " ");
+            progressBar1.Value = 0;
+            lbProgress.Text = "Parsing.";
+            btnOpenFiles.Enabled = false;
+            btnClear.Enabled = false;
+            btnExcel.Enabled = false;
+            btnCsv.Enabled = false;
+            dGvRmtTbl.AllowDrop = false;
+            bwLogParser.RunWorkerAsync();
+        }
+
         /// <summary>
         /// Runs on the BackgroundWorker thread. Parses each input file into a new SerialLog and
         /// reports progress once per file. CurrentLogIndex counts only the files that finished, so
@@ -887,6 +924,136 @@ namespace MARI
             // slightly exceeds 1000 and covers the loss from integer division.
             int inc = 1000 / InputFiles.Length + 1;
             progressBar1.Increment(inc);
+        }
+
+        /// <summary>
+        /// Writes the log's parser messages and what it lacks, and lights the consistency labels
+        /// where it differs from the first log.
+        /// </summary>
+        private void CheckDataIntegrity(int logIndex, TextBox tbOutput)
+        {
+            SerialLog log = LogList[logIndex];
+            SerialLog first = LogList[0];
+            foreach (string message in errMessage)
+            {
+                tbOutput.AppendText(message);
+            }
+            if (log.RankMarginResult.Count == 0)
+            {
+                tbOutput.AppendText("  - No rank margin data found.\r\n");
+            }
+            if (log.LaneMarginResult.Count == 0)
+            {
+                tbOutput.AppendText("  - No lane margin data found.\r\n");
+            }
+            if (log.MemSpeed == null)
+            {
+                tbOutput.AppendText("  - No memory speed found.\r\n");
+            }
+
+            string PartNumbers(SerialLog l) => l.DimmInfoTable == null ? "" : String.Join(",", l.DimmInfoTable.Cast<DimmInfo>().Where(d => d != null && !String.IsNullOrEmpty(d.PartNumber)).Select(d => d.PartNumber).Distinct());
+            if (log.MemSpeed != first.MemSpeed) lbWarnSpeed.Enabled = true;
+            if (log.Processor != first.Processor) lbWarnProcessor.Enabled = true;
+            if (log.RankMarginResult.Count != first.RankMarginResult.Count) lbWarnRankMargin.Enabled = true;
+            if (log.LaneMarginResult.Count != first.LaneMarginResult.Count) lbWarnLaneMargin.Enabled = true;
+            if (log.RcVersion != first.RcVersion) lbWarnRcVersion.Enabled = true;
+            if (PartNumbers(log) != PartNumbers(first)) lbWarnPartNumber.Enabled = true;
+            if (log.Guideline != first.Guideline) lbWarnGuideline.Enabled = true;
+        }
+
+        private void bwLogParser_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            lbProgress.Text = Aborted ? "Aborted!" : "Parsing Done!";
+            progressBar1.Value = 1000;
+            if (LogList.Count > 0)
+            {
+                // The logs' own guideline when they all agree. Otherwise the user picks one; with
+                // CurrentLogIndex equal to LogList.Count the dialog says the logs are inconsistent.
+                if (LogList.All(log => log.Guideline == LogList[0].Guideline))
+                {
+                    CommonGuideline = LogList[0].Guideline;
+                }
+                else
+                {
+                    FormSelectGuideline selectGuidelineForm = new FormSelectGuideline(this);
+                    selectGuidelineForm.ShowDialog();
+                    CommonGuideline = GuidelineTable.Rows[defaultGuideline];
+                }
+
+                RmtResultSum.Clear();
+                RmtResultSum.Rows.Add(CommonGuideline.ItemArray);
+                if (RmtResultTbl.Rows.Count > 0)
+                {
+                    object[] worstCase = new object[RmtResultSum.Columns.Count];
+                    worstCase[0] = "Worst Case";
+                    for (int cn = 1; cn < worstCase.Length; cn++)
+                    {
+                        worstCase[cn] = RmtResultTbl.AsEnumerable().Min(row => row.Field<int>(cn));
+                    }
+                    RmtResultSum.Rows.Add(worstCase);
+                    CheckMargin(dGvRmtTbl, CommonGuideline);
+                }
+                dGvRmtSum.DataSource = RmtResultSum;
+                dGvRmtSum.Columns[0].Width = 250;
+                CheckMargin(dGvRmtSum, CommonGuideline);
+                ShowSystemInformation(0);
+
+                comboBoxRmtResults.Items.Clear();
+                foreach (SerialLog log in LogList.Where(log => log.RankMarginResult.Count > 0))
+                {
+                    comboBoxRmtResults.Items.Add(log.FileName);
+                }
+            }
+            btnOpenFiles.Enabled = true;
+            btnClear.Enabled = true;
+            btnExcel.Enabled = true;
+            btnCsv.Enabled = true;
+            dGvRmtTbl.AllowDrop = true;
+        }
+
+        /// <summary>
+        /// Drops every loaded log and resets what the three tabs show.
+        /// </summary>
+        private void btnClear_Click(object sender, EventArgs e)
+        {
+            LogList.Clear();
+            CurrentLogIndex = 0;
+            CommonGuideline = null;
+            defaultGuidelineSet = false;
+            MagRankAll.Clear();
+            MagLaneAll.Clear();
+            RmtResultTbl.Clear();
+            RmtResultSum.Clear();
+            RmtPerRankTbl.Clear();
+            RmtPerLaneTbl.Clear();
+            foreach (DataGridView dGv in new[] { dGvRmtTbl, dGvRmtSum, dGvPerRankTbl, dGvPerLaneTbl, dGvPerRankSum, dGvSocketView, dGvChannelView, dGvDimmView, dGvRankView, dGvLaneView, dGvStatView })
+            {
+                dGv.DataSource = null;
+            }
+            comboBoxRmtResults.Items.Clear();
+            tbConsoleOutput.Clear();
+            tbObservation.Clear();
+            ClearSystemInformation();
+            foreach (Control control in groupBox5.Controls)
+            {
+                if (control is TextBox) control.Text = null;
+            }
+            foreach (Control control in gbConsistency.Controls)
+            {
+                control.Enabled = false;
+            }
+            lbRankOkPL.Enabled = false;
+            lbLaneOkPL.Enabled = false;
+            LaneMarginViewer(false);
+            cbShowLane.Enabled = false;
+            rbMin.Enabled = false;
+            rbMean.Enabled = false;
+            rbStdev.Enabled = false;
+            InitializeFocus();
+            progressBar1.Value = 0;
+            lbProgress.Text = null;
+            btnExcel.Enabled = false;
+            btnCsv.Enabled = false;
         }
     }
 }

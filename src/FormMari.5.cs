@@ -6,6 +6,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 
@@ -13,6 +14,30 @@ namespace MARI
 {
     public partial class FormMari : Form
     {
+        private void btnExcel_Click(object sender, EventArgs e)
+        {
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                OutputFile = saveFileDialog1.FileName;
+                Aborted = false;
+                btnOpenFiles.Enabled = false;
+                btnClear.Enabled = false;
+                btnExcel.Enabled = false;
+                btnCsv.Enabled = false;
+                dGvRmtTbl.AllowDrop = false;
+                bwReportGen.RunWorkerAsync();
+            }
+        }
+
+        private void btnCsv_Click(object sender, EventArgs e)
+        {
+            if (saveFileDialog2.ShowDialog() == DialogResult.OK)
+            {
+                ReportGenCsv(saveFileDialog2.FileName);
+                tbConsoleOutput.AppendText("CSV report has been generated and saved to " + saveFileDialog2.FileName + ".\r\n");
+            }
+        }
+
         private void bwReportGen_DoWork(object sender, DoWorkEventArgs e)
         {
             try
@@ -417,6 +442,35 @@ namespace MARI
                 }
                 sw.Close();
             }
+        }
+
+        /// <summary>
+        /// One row per rank of the log with the level-2 columns of AddRmtResultColumns. The DIMM
+        /// fields come from DimmInfoTable[socket, channel, slot], read from the N#, C# and D# parts
+        /// of the rank label, and stay empty where the log has no such table or slot.
+        /// </summary>
+        public DataTable ExtractRmtResultFromLog(int ln)
+        {
+            DataTable rmtDataTbl = new DataTable();
+            AddRmtResultColumns(rmtDataTbl, "Rank", 2);
+            DimmInfo[,,] dimmTable = LogList[ln].DimmInfoTable;
+            foreach (RankMarginData rmt in LogList[ln].RankMarginResult)
+            {
+                DimmInfo dimm = null;
+                Match location = Regex.Match(rmt.Label, @"N(\d+)\.C(\d+)\.D(\d+)");
+                if (dimmTable != null && location.Success)
+                {
+                    int socket = Int32.Parse(location.Groups[1].Value);
+                    int channel = Int32.Parse(location.Groups[2].Value);
+                    int slot = Int32.Parse(location.Groups[3].Value);
+                    if (socket < dimmTable.GetLength(0) && channel < dimmTable.GetLength(1) && slot < dimmTable.GetLength(2))
+                    {
+                        dimm = dimmTable[socket, channel, slot];
+                    }
+                }
+                rmtDataTbl.Rows.Add(RankMarginItems(rmt).Concat(new object[] { dimm?.DimmVendor, dimm?.PartNumber, dimm?.SerialNumber, dimm?.DimmSize, dimm?.RawCard, dimm?.Speed, dimm?.DateCode, dimm?.DramVendor, dimm?.RcdVendor, LogList[ln].FileName }).ToArray());
+            }
+            return rmtDataTbl;
         }
 
         private void ReportGenCsvLane(string fileName)

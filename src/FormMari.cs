@@ -21,6 +21,20 @@ namespace MARI
 		public int defaultGuideline = 0;
 		public bool defaultGuidelineSet = false;
 		public DataRow CommonGuideline;
+		public List<SerialLog> LogList = new List<SerialLog>();
+		public string[] Platforms = { "Eagle Stream - SPR", "Whitley - ICX", "Cedar Island - CPX", "Purley - SKX / CLX", "Jacobsville - SNR" };
+		public DataTable GuidelineTable = new DataTable();
+		private List<RankMarginData> MagRankAll = new List<RankMarginData>();
+		private List<LaneMarginData> MagLaneAll = new List<LaneMarginData>();
+		private List<string> errMessage = new List<string>();
+		private int StartLine = 0;
+		// One worst-case row per log, the guideline and worst case of all logs, and the ranks and
+		// lanes of the log picked on the second tab (RmtPerRankTblStr with 255 shown as "*").
+		private DataTable RmtResultTbl = new DataTable();
+		private DataTable RmtResultSum = new DataTable();
+		private DataTable RmtPerRankTbl = new DataTable();
+		private DataTable RmtPerRankTblStr = new DataTable();
+		private DataTable RmtPerLaneTbl = new DataTable();
 
 		private bool HideLmv = false;
 
@@ -146,6 +160,37 @@ namespace MARI
 		private Label lbWarnPartNumber;
 		private Label lbWarnGuideline;
 		private Label lbWarnSlash;
+
+		public FormMari()
+		{
+			InitializeComponent();
+			cbPlatform.Items.AddRange(Platforms);
+			cbPlatform.SelectedIndex = 0;
+			AddRmtResultColumns(RmtResultTbl, "File Name", 1);
+			AddRmtResultColumns(RmtResultSum, "Summary", 1);
+			AddRmtResultColumns(RmtPerRankTbl, "Rank", 1);
+			AddRmtResultColumns(RmtPerLaneTbl, "Lane", 0);
+			// The program's default guidelines, in column order RxDqs-, RxDqs+, RxV-, RxV+, TxDq-,
+			// TxDq+, TxV-, TxV+, Cmd-, Cmd+, CmdV-, CmdV+, Ctl-, Ctl+. A name carries the platform
+			// and the speed that logs are matched on.
+			AddRmtResultColumns(GuidelineTable, "Guideline", 1);
+			GuidelineTable.Rows.Add("Eagle Stream DDR5-4400 Guideline", 6, 6, 6, 6, 6, 6, 6, 6, 12, 12, 8, 8, 12, 12);
+			GuidelineTable.Rows.Add("Eagle Stream DDR5-4800 Guideline", 6, 6, 6, 6, 6, 6, 6, 6, 12, 12, 8, 8, 12, 12);
+			GuidelineTable.Rows.Add("Whitley DDR4-2933 Guideline", 7, 7, 7, 7, 7, 7, 7, 7, 16, 16, 10, 10, 16, 16);
+			GuidelineTable.Rows.Add("Whitley DDR4-3200 Guideline", 7, 7, 7, 7, 7, 7, 7, 7, 16, 16, 10, 10, 16, 16);
+			GuidelineTable.Rows.Add("Cedar Island DDR4-2933 Guideline", 7, 7, 7, 7, 7, 7, 7, 7, 16, 16, 10, 10, 16, 16);
+			GuidelineTable.Rows.Add("Cedar Island DDR4-3200 Guideline", 7, 7, 7, 7, 7, 7, 7, 7, 16, 16, 10, 10, 16, 16);
+			GuidelineTable.Rows.Add("Purley DDR4-2400 Guideline", 7, 7, 7, 7, 7, 7, 7, 7, 16, 16, 10, 10, 16, 16);
+			GuidelineTable.Rows.Add("Purley DDR4-2666 Guideline", 7, 7, 7, 7, 7, 7, 7, 7, 16, 16, 10, 10, 16, 16);
+			GuidelineTable.Rows.Add("Purley DDR4-2933 Guideline", 7, 7, 7, 7, 7, 7, 7, 7, 16, 16, 10, 10, 16, 16);
+			GuidelineTable.Rows.Add("Jacobsville DDR4-2666 Guideline", 7, 7, 7, 7, 7, 7, 7, 7, 16, 16, 10, 10, 16, 16);
+			GuidelineTable.Rows.Add("Jacobsville DDR4-2933 Guideline", 7, 7, 7, 7, 7, 7, 7, 7, 16, 16, 10, 10, 16, 16);
+		}
+
+		private void cbPlatform_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			PlatformIndex = cbPlatform.SelectedIndex;
+		}
 
 		/// <summary>
 		/// Rebuilds the combined rank and lane pools from every loaded log, then redraws the socket

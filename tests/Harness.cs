@@ -1,0 +1,81 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using MARI;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace MARI.Tests
+{
+    /// <summary>
+    /// Opens the main window as Program.Main does and drives its own handlers. The window's
+    /// BackgroundWorkers report back through the WinForms synchronization context, so the test
+    /// thread pumps messages while they run.
+    /// </summary>
+    static class Harness
+    {
+        const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public static FormMari Open()
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            FormMari form = new FormMari();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        public static T Get<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, Members).GetValue(owner);
+        }
+
+        public static object Call(object owner, string method, params object[] args)
+        {
+            try
+            {
+                return owner.GetType().GetMethod(method, Members).Invoke(owner, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        /// <summary>Drops the files on the per-log result grid and waits for the parser.</summary>
+        public static void Drop(FormMari form, params string[] files)
+        {
+            DataGridView grid = Get<DataGridView>(form, "dGvRmtTbl");
+            Call(form, "dGvRmtTbl_DragDrop", grid, new DragEventArgs(new DataObject(DataFormats.FileDrop, files), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+            Wait(Get<BackgroundWorker>(form, "bwLogParser"));
+        }
+
+        public static void Wait(BackgroundWorker worker)
+        {
+            DateTime until = DateTime.Now.AddSeconds(60);
+            while (worker.IsBusy && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                Thread.Sleep(5);
+            }
+            Application.DoEvents();
+        }
+
+        public static string Data(string name)
+        {
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", name);
+        }
+
+        /// <summary>A new empty folder for a test's own files.</summary>
+        public static string NewFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "mari-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+    }
+}
