@@ -1,8 +1,10 @@
 using System;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
+using Timer = System.Windows.Forms.Timer;
 using System.Windows.Forms;
 using MARI;
 using Xunit;
@@ -20,10 +22,14 @@ namespace MARI.Tests
     {
         const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
+        static FormMari last;
+
+        /// <summary>Opens a new main window; the previous test's window is closed first.</summary>
         public static FormMari Open()
         {
+            last?.Dispose();
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            FormMari form = new FormMari();
+            FormMari form = last = new FormMari();
             form.Show();
             Application.DoEvents();
             return form;
@@ -63,6 +69,26 @@ namespace MARI.Tests
                 Thread.Sleep(5);
             }
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Closes the next modal window once it is shown, after handing it to inspect; the
+        /// window's own modal loop runs the timer.
+        /// </summary>
+        public static void CloseModal(Action<Form> inspect)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                Form modal = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                if (modal != null)
+                {
+                    timer.Dispose();
+                    inspect(modal);
+                    modal.Close();
+                }
+            };
+            timer.Start();
         }
 
         public static string Data(string name)
