@@ -518,6 +518,7 @@ namespace MARI
                     }
                 }
             }
+            dGvTbl.Invalidate();
         }
 
         /// <summary>

@@ -561,7 +561,7 @@ namespace MARI
             this.gbConsistency.Location = new System.Drawing.Point(528, 6);
             this.gbConsistency.Name = "gbConsistency";
             this.gbConsistency.Size = new System.Drawing.Size(200, 190);
-            this.gbConsistency.Text = "Consistency (double-click: log information)";
+            this.gbConsistency.Text = "Consistency";
             this.gbConsistency.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.gbConsistency_MouseDoubleClick);
             // 
             // lbWarnSpeed
@@ -645,12 +645,14 @@ namespace MARI
             // 
             // tbConsoleOutput
             // 
-            this.tbConsoleOutput.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tbConsoleOutput.Multiline = true;
+            this.tbConsoleOutput.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.tbConsoleOutput.ReadOnly = true;
             this.tbConsoleOutput.ScrollBars = System.Windows.Forms.ScrollBars.Both;
             this.tbConsoleOutput.WordWrap = false;
+            this.tbConsoleOutput.Location = new System.Drawing.Point(6, 19);
             this.tbConsoleOutput.Name = "tbConsoleOutput";
+            this.tbConsoleOutput.Size = new System.Drawing.Size(496, 165);
             // 
             // groupBox2
             // 
@@ -928,11 +930,13 @@ namespace MARI
             // 
             // tbObservation
             // 
-            this.tbObservation.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tbObservation.Multiline = true;
+            this.tbObservation.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.tbObservation.ReadOnly = true;
             this.tbObservation.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.tbObservation.Location = new System.Drawing.Point(6, 19);
             this.tbObservation.Name = "tbObservation";
+            this.tbObservation.Size = new System.Drawing.Size(882, 105);
             // 
             // btnReload
             // 
