@@ -182,11 +182,14 @@ namespace MARI.Tests
         {
             FormMari form = Harness.Open();
             Harness.Drop(form, Harness.Data("whitley.log"));
+            Harness.Get<ComboBox>(form, "comboBoxRmtResults").SelectedIndex = 0;
             Harness.Call(form, "btnClear_Click", form, EventArgs.Empty);
 
             Assert.Empty(form.LogList);
             Assert.Null(Harness.Get<DataGridView>(form, "dGvRmtTbl").DataSource);
             Assert.Null(Harness.Get<DataGridView>(form, "dGvRmtSum").DataSource);
+            Assert.Null(Harness.Get<DataGridView>(form, "dGvPerRankTbl").DataSource);
+            Assert.Equal("", Harness.Get<TextBox>(form, "tbPlatformPL").Text);
             Assert.Equal("", Console(form));
             Assert.Equal("", Harness.Get<TextBox>(form, "tbBiosId").Text);
             Assert.False(Harness.Get<Label>(form, "lbBiosId").Enabled);
