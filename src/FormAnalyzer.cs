@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace MARI
 {
     /// <summary>
-    /// Lists every rank of every loaded log with its margins, DIMM identity and file name. Cells
-    /// below the common guideline are coloured.
+    /// Lists every rank of every loaded log with its margins ("*" where the log has none), DIMM
+    /// identity and file name. Cells below the common guideline are coloured.
     /// </summary>
     public partial class FormAnalyzer : Form
     {
@@ -25,7 +25,7 @@ namespace MARI
             {
                 allRanks.Merge(parent.ExtractRmtResultFromLog(ln));
             }
-            dGvAnalyzer.DataSource = allRanks;
+            dGvAnalyzer.DataSource = parent.PutStarToDT(allRanks);
             if (parent.CommonGuideline != null)
             {
                 parent.CheckMargin(dGvAnalyzer, parent.CommonGuideline);

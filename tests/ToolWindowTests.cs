@@ -171,6 +171,7 @@ namespace MARI.Tests
             DataGridView grid = Harness.Get<DataGridView>(analyzer, "dGvAnalyzer");
 
             Assert.Equal(new[] { "N0.C0.D0.R0", "N0.C0.D0.R1", "N0.C1.D0.R0" }, grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells["Rank"].Value));
+            Assert.Equal("*", grid.Rows[2].Cells["RxDqs-"].Value);
             Assert.Equal("1A2B3C4E", grid.Rows[2].Cells["SerialNumber"].Value);
             Assert.Equal("whitley.log", grid.Rows[2].Cells["FileName"].Value);
             Assert.Equal(Color.Yellow, grid.Rows[1].Cells["RxV-"].Style.BackColor);
