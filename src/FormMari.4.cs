@@ -39,12 +39,20 @@ namespace MARI
             tbConsoleOutput.AppendText("Open file " + InputFiles[0] + " ");
             progressBar1.Value = 0;
             lbProgress.Text = "Parsing.";
-            btnOpenFiles.Enabled = false;
-            btnClear.Enabled = false;
-            btnExcel.Enabled = false;
-            btnCsv.Enabled = false;
-            dGvRmtTbl.AllowDrop = false;
+            EnableFileButtons(false);
             bwLogParser.RunWorkerAsync();
+        }
+
+        /// <summary>
+        /// Open Files, Clear, Excel, CSV and dropping on the result grid are off while a worker runs.
+        /// </summary>
+        private void EnableFileButtons(bool enabled)
+        {
+            btnOpenFiles.Enabled = enabled;
+            btnClear.Enabled = enabled;
+            btnExcel.Enabled = enabled;
+            btnCsv.Enabled = enabled;
+            dGvRmtTbl.AllowDrop = enabled;
         }
 
         /// <summary>
@@ -1004,11 +1012,7 @@ namespace MARI
                     comboBoxRmtResults.Items.Add(log.FileName);
                 }
             }
-            btnOpenFiles.Enabled = true;
-            btnClear.Enabled = true;
-            btnExcel.Enabled = true;
-            btnCsv.Enabled = true;
-            dGvRmtTbl.AllowDrop = true;
+            EnableFileButtons(true);
         }
 
         /// <summary>

@@ -20,11 +20,7 @@ namespace MARI
             {
                 OutputFile = saveFileDialog1.FileName;
                 Aborted = false;
-                btnOpenFiles.Enabled = false;
-                btnClear.Enabled = false;
-                btnExcel.Enabled = false;
-                btnCsv.Enabled = false;
-                dGvRmtTbl.AllowDrop = false;
+                EnableFileButtons(false);
                 bwReportGen.RunWorkerAsync();
             }
         }
