@@ -228,7 +228,7 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
-        public object Value { get => Value2; set => Value2 = value; }
+        public object Value => Value2;
 
         private static object ReadCell(XLCellValue value)
         {
