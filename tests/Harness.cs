@@ -55,9 +55,14 @@ namespace MARI.Tests
         /// <summary>Drops the files on the per-log result grid and waits for the parser.</summary>
         public static void Drop(FormMari form, params string[] files)
         {
-            DataGridView grid = Get<DataGridView>(form, "dGvRmtTbl");
-            Call(form, "dGvRmtTbl_DragDrop", grid, new DragEventArgs(new DataObject(DataFormats.FileDrop, files), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+            DropFiles(form, "dGvRmtTbl", files);
             Wait(Get<BackgroundWorker>(form, "bwLogParser"));
+        }
+
+        /// <summary>Runs the DragDrop handler of the window's control with the files as a FileDrop.</summary>
+        public static void DropFiles(Form window, string control, params string[] files)
+        {
+            Call(window, control + "_DragDrop", Get<Control>(window, control), new DragEventArgs(new DataObject(DataFormats.FileDrop, files), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
         }
 
         public static void Wait(BackgroundWorker worker)

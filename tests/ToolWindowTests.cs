@@ -17,12 +17,6 @@ namespace MARI.Tests
             return Application.OpenForms.OfType<T>().Last();
         }
 
-        static void Drop(Form tool, params string[] files)
-        {
-            TextBox box = Harness.Get<TextBox>(tool, "tbLogScissors");
-            Harness.Call(tool, "tbLogScissors_DragDrop", box, new DragEventArgs(new DataObject(DataFormats.FileDrop, files), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
-        }
-
         /// <summary>Splits a log made of the lines given and returns the parts' lines, part 1 first.</summary>
         static string[][] Split(Action<FormScissors> mode, params string[] lines)
         {
@@ -30,7 +24,7 @@ namespace MARI.Tests
             string folder = Harness.NewFolder();
             File.WriteAllLines(Path.Combine(folder, "serial.log"), lines);
             mode(scissors);
-            Drop(scissors, Path.Combine(folder, "serial.log"));
+            Harness.DropFiles(scissors, "tbLogScissors", Path.Combine(folder, "serial.log"));
             scissors.Close();
             return Enumerable.Range(1, 3).Select(n => Path.Combine(folder, "serial_" + n + ".log")).Where(File.Exists).Select(File.ReadAllLines).ToArray();
         }
@@ -100,7 +94,7 @@ namespace MARI.Tests
             Harness.Get<TextBox>(renamer, "tbPrefix").Text = "run_";
             Assert.Equal("1", Harness.Get<TextBox>(renamer, "tbNumber").Text);
             Harness.Get<TextBox>(renamer, "tbNumber").Text = "5";
-            Drop(renamer, files);
+            Harness.DropFiles(renamer, "tbLogScissors", files);
 
             Assert.Equal("Log1.txt", File.ReadAllText(Path.Combine(folder, "run_5.txt")));
             Assert.Equal("log2.txt", File.ReadAllText(Path.Combine(folder, "run_6.txt")));
@@ -120,7 +114,7 @@ namespace MARI.Tests
             Harness.Get<TextBox>(renamer, "tbPrefix").Text = "node";
             Harness.Get<CheckBox>(renamer, "cbCopy").Checked = true;
             Harness.Get<TextBox>(renamer, "tbCopy").Text = target;
-            Drop(renamer, source);
+            Harness.DropFiles(renamer, "tbLogScissors", source);
 
             Assert.Equal("margins", File.ReadAllText(Path.Combine(target, "node1.log")));
             Assert.True(File.Exists(source));
@@ -133,7 +127,7 @@ namespace MARI.Tests
             string file = Path.Combine(Harness.NewFolder(), "COM3_capture");
             File.WriteAllText(file, "boot");
             Harness.Get<TextBox>(renamer, "tbPrefix").Text = "ext++";
-            Drop(renamer, file);
+            Harness.DropFiles(renamer, "tbLogScissors", file);
 
             Assert.Equal("boot", File.ReadAllText(file + ".log"));
             Assert.False(File.Exists(file));
