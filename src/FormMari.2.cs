@@ -502,8 +502,8 @@ namespace MARI
 
         /// <summary>
         /// Colours every numeric cell from column 1 on whose value is below the guideline's value in
-        /// the same column, the rule CheckMarginExcel applies to the report. "*" and empty cells
-        /// and columns past the guideline's margins are left alone.
+        /// the same column, the rule CheckMarginExcel applies to the report, and clears the colour of
+        /// the others. "*" and empty cells and columns past the guideline's margins are left alone.
         /// </summary>
         public void CheckMargin(DataGridView dGvTbl, DataRow guideline)
         {
@@ -512,9 +512,9 @@ namespace MARI
             {
                 for (int cn = 1; cn < columnCount; cn++)
                 {
-                    if (double.TryParse(Convert.ToString(row.Cells[cn].Value), out double margin) && margin < Convert.ToDouble(guideline[cn]))
+                    if (double.TryParse(Convert.ToString(row.Cells[cn].Value), out double margin))
                     {
-                        row.Cells[cn].Style.BackColor = System.Drawing.Color.Yellow;
+                        row.Cells[cn].Style.BackColor = margin < Convert.ToDouble(guideline[cn]) ? System.Drawing.Color.Yellow : System.Drawing.Color.Empty;
                     }
                 }
             }

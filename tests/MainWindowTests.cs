@@ -99,6 +99,21 @@ namespace MARI.Tests
         }
 
         [Fact]
+        public void ACellThatMeetsTheNewCommonGuidelineLosesItsColour()
+        {
+            FormMari form = Harness.Open();
+            Harness.Drop(form, Harness.Data("whitley.log"));
+            DataGridView results = Harness.Get<DataGridView>(form, "dGvRmtTbl");
+            Assert.Equal(Color.Yellow, results.Rows[0].Cells[3].Style.BackColor);
+            Harness.CloseModal(dialog => { });
+            Harness.Drop(form, Harness.Data("whitley2.log"));
+
+            Assert.Equal("Eagle Stream DDR5-4400 Guideline", form.CommonGuideline[0]);
+            Assert.Equal(6, results.Rows[0].Cells[3].Value);
+            Assert.Equal(Color.Empty, results.Rows[0].Cells[3].Style.BackColor);
+        }
+
+        [Fact]
         public void ParserNotesDroppedRowsAnUnclosedBlockAndWhatTheLogLacks()
         {
             string log = Path.Combine(Harness.NewFolder(), "broken.log");
