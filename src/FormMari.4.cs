@@ -63,6 +63,7 @@ namespace MARI
         /// </summary>
         private void bwLogParser_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            StreamReader sr = null;
             try
             {
                 for (int logIndex = 0; logIndex < InputFiles.Length; logIndex++)
@@ -119,7 +120,7 @@ namespace MARI
                     LogList[CurrentLogIndex].FileName = fileNameFull.Substring(fileNameIndex + 1);
                     LogList[CurrentLogIndex].FileNameFull = fileNameFull;
 
-                    StreamReader sr = new StreamReader(InputFiles[logIndex]);
+                    sr = new StreamReader(InputFiles[logIndex]);
                     string line = null;
                     line = sr.ReadLine();
                     CurrentLine = 1;
@@ -305,7 +306,7 @@ namespace MARI
                                                 }
                                                 else
                                                 {
-                                                    i++; //Ignore the line
+                                                    i--; //Ignore the line
                                                 }
                                                 line = sr.ReadLine();
                                                 CurrentLine++;
@@ -856,6 +857,7 @@ namespace MARI
                 // CurrentLogIndex was not advanced for the failing file, so it still points at the
                 // partial entry that is removed below.
                 Aborted = true;
+                sr?.Close();
                 if (CurrentStructure == "START_LOG_PARSING")
                 {
                     // MessageBox runs on the worker thread here and blocks it until the user

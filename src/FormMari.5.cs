@@ -36,11 +36,12 @@ namespace MARI
 
         private void bwReportGen_DoWork(object sender, DoWorkEventArgs e)
         {
+            Excel.Application xlApp = null;
             try
             {
                 int CurrentRow;
                 int numOfBwLoop;
-                Excel.Application xlApp = new Excel.Application();
+                xlApp = new Excel.Application();
                 Excel.Workbook xlWorkBook = xlApp.Workbooks.Add(Type.Missing);
                 Excel.Worksheet xlWorkSheet = null;
                 // Progress starts at 3 of LogList.Count + 4 steps on the progress bar.
@@ -243,6 +244,9 @@ namespace MARI
             {
                 // The flag is read in RunWorkerCompleted to decide which status to show.
                 Aborted = true;
+                // With alerts off, Quit closes the unsaved workbook without a prompt.
+                if (xlApp != null) xlApp.DisplayAlerts = false;
+                xlApp?.Quit();
                 MessageBox.Show(ex.Message);
             }
         }
@@ -410,8 +414,8 @@ namespace MARI
                         RmtResultTemp.Clear();
                         RmtResultTemp = PutStarToDT(RmtResultDT);
 
-                        //header
-                        if (ln == 0)
+                        //header, before the first log that has rank margin rows
+                        if (LogList.Take(ln).All(log => log.RankMarginResult.Count == 0))
                         {
                             for (int col = 0; col < RmtResultTemp.Columns.Count; col++)
                             {

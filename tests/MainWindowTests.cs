@@ -62,6 +62,20 @@ namespace MARI.Tests
         }
 
         [Fact]
+        public void ARepeatedWiderDimmVendorRowIsSkippedAndTheRowsBelowKeepTheirFields()
+        {
+            string log = Path.Combine(Harness.NewFolder(), "vendor.log");
+            var lines = File.ReadAllLines(Harness.Data("whitley.log")).ToList();
+            lines.Insert(6, "    | DIMM: Samsung | DIMM: Samsung |  |  |  |  |  |  |  |  |");
+            File.WriteAllLines(log, lines);
+            FormMari form = Harness.Open();
+            Harness.Drop(form, log);
+
+            DimmInfo dimm = form.LogList[0].DimmInfoTable[0, 0, 0];
+            Assert.Equal(new[] { "Samsung", "Samsung", "IDT", "16GB", "M393A2K43DB3-CWE", "1A2B3C4D" }, new[] { dimm.DimmVendor, dimm.DramVendor, dimm.RcdVendor, dimm.DimmSize, dimm.PartNumber, dimm.SerialNumber });
+        }
+
+        [Fact]
         public void ParsingATsvFileSkipsIoLevelAndCrossTimeLines()
         {
             FormMari form = Harness.Open();
