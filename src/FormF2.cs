@@ -21,7 +21,7 @@ namespace MARI
         // Rename all dropped files
         private void tbLogScissors_DragDrop(object sender, DragEventArgs e)
         {
-            string[] files = (string[])e.Data.GetData(DataFormats.FileDrop, false);
+            string[] files = (string[])e.Data.GetData(DataFormats.FileDrop, false) ?? new string[0];
             Array.Sort(files, new Comparison<string>(FormMari.NativeMethods.StrCmpLogicalW));
 
             if (tbPrefix.Text.Length == 0 || tbNumber.Text.Length == 0)
@@ -71,7 +71,7 @@ namespace MARI
                         // doubled separator.
                         if (copyPath[copyPath.Length - 1] == '\\')
                         {
-                            copyPath = Path.GetDirectoryName(tbCopy.Text);
+                            copyPath = copyPath.Substring(0, copyPath.Length - 1);
                         }
 
                         File.Copy(files[i], copyPath + "\\" + tbPrefix.Text + number + ext);

@@ -22,10 +22,10 @@ namespace MARI
         private void tbLogScissors_DragDrop(object sender, DragEventArgs e)
         {
             string[] filesInput = null;
-            string[] groupInput = (string[])e.Data.GetData(DataFormats.FileDrop, false);
+            string[] groupInput = (string[])e.Data.GetData(DataFormats.FileDrop, false) ?? new string[0];
             // A drop is refused entirely if any file is not .log or .txt, so mixed drops split
             // nothing.
-            filesInput = groupInput.Where(f => Path.GetExtension(f) == ".log" || Path.GetExtension(f) == ".txt").ToArray();
+            filesInput = groupInput.Where(f => Path.GetExtension(f).ToLower() == ".log" || Path.GetExtension(f).ToLower() == ".txt").ToArray();
 
             if (filesInput.Length != groupInput.Length || filesInput == null || filesInput.Length == 0)
             {

@@ -32,8 +32,14 @@ namespace MARI.Tests
         [Fact]
         public void ScissorsAutoKeepsOnlyRunsThatReachedTheMarginTable()
         {
-            string[][] parts = Split(scissors => Assert.True(Harness.Get<CheckBox>(scissors, "cbAuto").Checked),
-                "boot", "ICX processor detected", "START_BSSA_RMT", "STOP_BSSA_RMT", "STOP_MRC_RUN", "idle", "START_MRC_RUN", "no margins", "STOP_MRC_RUN");
+            string[][] parts = Split(scissors =>
+            {
+                Assert.True(Harness.Get<CheckBox>(scissors, "cbAuto").Checked);
+                bool refused = false;
+                Harness.CloseModal(box => refused = true);
+                Harness.Call(scissors, "tbLogScissors_DragDrop", scissors, new DragEventArgs(new DataObject(DataFormats.Text, "serial.log"), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                Assert.True(refused);
+            }, "boot", "ICX processor detected", "START_BSSA_RMT", "STOP_BSSA_RMT", "STOP_MRC_RUN", "idle", "START_MRC_RUN", "no margins", "STOP_MRC_RUN");
 
             Assert.Equal(new[] { new[] { "ICX processor detected", "START_BSSA_RMT", "STOP_BSSA_RMT", "STOP_MRC_RUN" } }, parts);
         }
