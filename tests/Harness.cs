@@ -62,7 +62,13 @@ namespace MARI.Tests
         /// <summary>Runs the DragDrop handler of the window's control with the files as a FileDrop.</summary>
         public static void DropFiles(Form window, string control, params string[] files)
         {
-            Call(window, control + "_DragDrop", Get<Control>(window, control), new DragEventArgs(new DataObject(DataFormats.FileDrop, files), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+            DropData(window, control, new DataObject(DataFormats.FileDrop, files));
+        }
+
+        /// <summary>Runs the DragDrop handler of the window's control with the data given.</summary>
+        public static void DropData(Form window, string control, DataObject data)
+        {
+            Call(window, control + "_DragDrop", Get<Control>(window, control), new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
         }
 
         public static void Wait(BackgroundWorker worker)

@@ -37,7 +37,7 @@ namespace MARI.Tests
                 Assert.True(Harness.Get<CheckBox>(scissors, "cbAuto").Checked);
                 bool refused = false;
                 Harness.CloseModal(box => refused = true);
-                Harness.Call(scissors, "tbLogScissors_DragDrop", scissors, new DragEventArgs(new DataObject(DataFormats.Text, "serial.log"), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                Harness.DropData(scissors, "tbLogScissors", new DataObject(DataFormats.Text, "serial.log"));
                 Assert.True(refused);
             }, "boot", "ICX processor detected", "START_BSSA_RMT", "STOP_BSSA_RMT", "STOP_MRC_RUN", "idle", "START_MRC_RUN", "no margins", "STOP_MRC_RUN");
 
