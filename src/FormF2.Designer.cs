@@ -28,7 +28,7 @@ namespace MARI
             this.tbNumber = new System.Windows.Forms.TextBox();
             this.tbPrefix = new System.Windows.Forms.TextBox();
             this.lbNamingRule = new System.Windows.Forms.Label();
-            this.tbLogScissors = new System.Windows.Forms.TextBox();
+            this.tbRenameFiles = new System.Windows.Forms.TextBox();
             this.lbPrefix = new System.Windows.Forms.Label();
             this.lbNumber = new System.Windows.Forms.Label();
             this.btnC = new System.Windows.Forms.Button();
@@ -60,20 +60,20 @@ namespace MARI
             this.lbNamingRule.TabIndex = 9;
             this.lbNamingRule.Text = "Renaming Rule";
             // 
-            // tbLogScissors
+            // tbRenameFiles
             // 
-            this.tbLogScissors.AllowDrop = true;
-            this.tbLogScissors.Location = new System.Drawing.Point(12, 99);
-            this.tbLogScissors.Multiline = true;
-            this.tbLogScissors.Name = "tbLogScissors";
-            this.tbLogScissors.ReadOnly = true;
-            this.tbLogScissors.Size = new System.Drawing.Size(260, 150);
-            this.tbLogScissors.TabIndex = 7;
-            this.tbLogScissors.TabStop = false;
-            this.tbLogScissors.Text = resources.GetString("tbLogScissors.Text");
-            this.tbLogScissors.WordWrap = false;
-            this.tbLogScissors.DragDrop += new System.Windows.Forms.DragEventHandler(this.tbLogScissors_DragDrop);
-            this.tbLogScissors.DragEnter += new System.Windows.Forms.DragEventHandler(this.tbLogScissors_DragEnter);
+            this.tbRenameFiles.AllowDrop = true;
+            this.tbRenameFiles.Location = new System.Drawing.Point(12, 99);
+            this.tbRenameFiles.Multiline = true;
+            this.tbRenameFiles.Name = "tbRenameFiles";
+            this.tbRenameFiles.ReadOnly = true;
+            this.tbRenameFiles.Size = new System.Drawing.Size(260, 150);
+            this.tbRenameFiles.TabIndex = 7;
+            this.tbRenameFiles.TabStop = false;
+            this.tbRenameFiles.Text = resources.GetString("tbRenameFiles.Text");
+            this.tbRenameFiles.WordWrap = false;
+            this.tbRenameFiles.DragDrop += new System.Windows.Forms.DragEventHandler(this.tbRenameFiles_DragDrop);
+            this.tbRenameFiles.DragEnter += new System.Windows.Forms.DragEventHandler(this.tbRenameFiles_DragEnter);
             // 
             // lbPrefix
             // 
@@ -135,7 +135,7 @@ namespace MARI
             this.Controls.Add(this.tbNumber);
             this.Controls.Add(this.tbPrefix);
             this.Controls.Add(this.lbNamingRule);
-            this.Controls.Add(this.tbLogScissors);
+            this.Controls.Add(this.tbRenameFiles);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -151,7 +151,7 @@ namespace MARI
         private System.Windows.Forms.TextBox tbNumber;
         private System.Windows.Forms.TextBox tbPrefix;
         private System.Windows.Forms.Label lbNamingRule;
-        private System.Windows.Forms.TextBox tbLogScissors;
+        private System.Windows.Forms.TextBox tbRenameFiles;
         private System.Windows.Forms.Label lbPrefix;
         private System.Windows.Forms.Label lbNumber;
         private System.Windows.Forms.Button btnC;

@@ -13,13 +13,13 @@ namespace MARI
             InitializeComponent();
         }
 
-        private void tbLogScissors_DragEnter(object sender, DragEventArgs e)
+        private void tbRenameFiles_DragEnter(object sender, DragEventArgs e)
         {
             e.Effect = DragDropEffects.All;
         }
 
         // Rename all dropped files
-        private void tbLogScissors_DragDrop(object sender, DragEventArgs e)
+        private void tbRenameFiles_DragDrop(object sender, DragEventArgs e)
         {
             string[] files = (string[])e.Data.GetData(DataFormats.FileDrop, false) ?? new string[0];
             Array.Sort(files, new Comparison<string>(FormMari.NativeMethods.StrCmpLogicalW));

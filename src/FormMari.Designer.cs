@@ -1480,9 +1480,9 @@ namespace MARI
             //round the results to 2 decimal places. 
             foreach(DataRow row in Mags.Rows)
             {
-                for (int iii = 1; iii < Mags.Columns.Count; iii++)
+                for (int j = 1; j < Mags.Columns.Count; j++)
                 {
-                    row[iii] = (double)Math.Round((double)(row[iii]), 2);
+                    row[j] = (double)Math.Round((double)(row[j]), 2);
                 }
             }
 

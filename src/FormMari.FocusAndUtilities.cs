@@ -368,31 +368,31 @@ namespace MARI
             {
                 // Records each grid's current cell before the reload clears them, so the selection
                 // can be restored afterwards.
-                DataTable selccDt = new DataTable();
-                using (selccDt)
+                DataTable selectedCells = new DataTable();
+                using (selectedCells)
                 {
-                    selccDt.Columns.Add("Dgv", typeof(DataGridView));
-                    selccDt.Columns.Add("Col", typeof(Int32));
-                    selccDt.Columns.Add("Row", typeof(Int32));
+                    selectedCells.Columns.Add("Dgv", typeof(DataGridView));
+                    selectedCells.Columns.Add("Col", typeof(Int32));
+                    selectedCells.Columns.Add("Row", typeof(Int32));
                     if (dGvSocketView.DataSource != null && dGvSocketView.SelectedCells.Count > 0)
                     {
-                        selccDt.Rows.Add(dGvSocketView, dGvSocketView.CurrentCell.ColumnIndex, dGvSocketView.CurrentCell.RowIndex);
+                        selectedCells.Rows.Add(dGvSocketView, dGvSocketView.CurrentCell.ColumnIndex, dGvSocketView.CurrentCell.RowIndex);
                     }
                     if (dGvChannelView.DataSource != null && dGvChannelView.SelectedCells.Count > 0)
                     {
-                        selccDt.Rows.Add(dGvChannelView, dGvChannelView.CurrentCell.ColumnIndex, dGvChannelView.CurrentCell.RowIndex);
+                        selectedCells.Rows.Add(dGvChannelView, dGvChannelView.CurrentCell.ColumnIndex, dGvChannelView.CurrentCell.RowIndex);
                     }
                     if (dGvDimmView.DataSource != null && dGvDimmView.SelectedCells.Count > 0)
                     {
-                        selccDt.Rows.Add(dGvDimmView, dGvDimmView.CurrentCell.ColumnIndex, dGvDimmView.CurrentCell.RowIndex);
+                        selectedCells.Rows.Add(dGvDimmView, dGvDimmView.CurrentCell.ColumnIndex, dGvDimmView.CurrentCell.RowIndex);
                     }
                     if (dGvRankView.DataSource != null && dGvRankView.SelectedCells.Count > 0)
                     {
-                        selccDt.Rows.Add(dGvRankView, dGvRankView.CurrentCell.ColumnIndex, dGvRankView.CurrentCell.RowIndex);
+                        selectedCells.Rows.Add(dGvRankView, dGvRankView.CurrentCell.ColumnIndex, dGvRankView.CurrentCell.RowIndex);
                     }
                     if (dGvLaneView.DataSource != null && dGvLaneView.SelectedCells.Count > 0)
                     {
-                        selccDt.Rows.Add(dGvLaneView, dGvLaneView.CurrentCell.ColumnIndex, dGvLaneView.CurrentCell.RowIndex);
+                        selectedCells.Rows.Add(dGvLaneView, dGvLaneView.CurrentCell.ColumnIndex, dGvLaneView.CurrentCell.RowIndex);
                     }
 
                     // The reload rebuilds every grid for the newly chosen statistic.
@@ -403,16 +403,16 @@ namespace MARI
                     // does not trigger lane loading. It is turned on only when the lane view
                     // itself had a selection, and the user's setting is put back at the end.
                     cbShowLane.Checked = false;
-                    for (int i = 0; i < selccDt.Rows.Count; i++)
+                    for (int i = 0; i < selectedCells.Rows.Count; i++)
                     {
-                        DataGridView dGv = (DataGridView)selccDt.Rows[i]["Dgv"];
+                        DataGridView dGv = (DataGridView)selectedCells.Rows[i]["Dgv"];
                         if (dGv == dGvLaneView)
                         {
                             cbShowLane.Checked = true;
                         }
                         // Stored indices assume the reloaded grids keep the same shape as before.
-                        dGv[(int)selccDt.Rows[i]["Col"], (int)selccDt.Rows[i]["Row"]].Selected = true;
-                        dGv.CurrentCell = dGv[(int)selccDt.Rows[i]["Col"], (int)selccDt.Rows[i]["Row"]];
+                        dGv[(int)selectedCells.Rows[i]["Col"], (int)selectedCells.Rows[i]["Row"]].Selected = true;
+                        dGv.CurrentCell = dGv[(int)selectedCells.Rows[i]["Col"], (int)selectedCells.Rows[i]["Row"]];
                         if (dGv != dGvLaneView)
                         {
                             dGvAllRankLvlView_CellClick(dGv, new DataGridViewCellEventArgs(0, 0));
@@ -431,9 +431,9 @@ namespace MARI
         /// Level 0 gives eight Rx/Tx columns, level 1 adds command and control margins, and level 2
         /// also adds DIMM identity and file fields. All margins are Int32.
         /// </summary>
-        public void AddRmtResultColumns(DataTable rmtDataTbl, String lable, int level)
+        public void AddRmtResultColumns(DataTable rmtDataTbl, String label, int level)
         {
-            rmtDataTbl.Columns.Add(lable, typeof(String));
+            rmtDataTbl.Columns.Add(label, typeof(String));
             rmtDataTbl.Columns.Add("RxDqs-", typeof(Int32));
             rmtDataTbl.Columns.Add("RxDqs+", typeof(Int32));
             rmtDataTbl.Columns.Add("RxV-", typeof(Int32));
@@ -470,9 +470,9 @@ namespace MARI
         /// Same layout as AddRmtResultColumns but with Double values, so the statistics can hold
         /// fractions. Level 2 is not supported here.
         /// </summary>
-        public void AddRmtResultColumnsStats(DataTable rmtDataTbl, String lable, int level)
+        public void AddRmtResultColumnsStats(DataTable rmtDataTbl, String label, int level)
         {
-            rmtDataTbl.Columns.Add(lable, typeof(String));
+            rmtDataTbl.Columns.Add(label, typeof(String));
             rmtDataTbl.Columns.Add("RxDqs-", typeof(Double));
             rmtDataTbl.Columns.Add("RxDqs+", typeof(Double));
             rmtDataTbl.Columns.Add("RxV-", typeof(Double));

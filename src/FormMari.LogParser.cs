@@ -293,15 +293,15 @@ namespace MARI
                                                 if (Regex.Matches(line, @"\|").Count - 1 <= LogList[CurrentLogIndex].MaxChannel) // Ignore multiple "Dimm Vendor" rows in DIMMINFO_TABLE
                                                 {
                                                     line = line.Replace("DIMM:", "").Replace("DRAM:", "").Replace("RCD:", "");
-                                                    var temp = line.Split('|');
+                                                    var cells = line.Split('|');
                                                     // A row such as "| a | b |" splits into 4 pieces
                                                     // with empty first and last items, so it holds 4 - 2
                                                     // = 2 channel values. The count is capped at
                                                     // MaxChannel.
-                                                    int columnCount = (LogList[CurrentLogIndex].MaxChannel <= (temp.Length - 2)) ? LogList[CurrentLogIndex].MaxChannel : (temp.Length - 2);
+                                                    int columnCount = (LogList[CurrentLogIndex].MaxChannel <= (cells.Length - 2)) ? LogList[CurrentLogIndex].MaxChannel : (cells.Length - 2);
                                                     for (int j = 0; j < columnCount; j++)
                                                     {
-                                                        parameters[j, i] = temp[j + 1].Trim();
+                                                        parameters[j, i] = cells[j + 1].Trim();
                                                     }
                                                 }
                                                 else
@@ -351,7 +351,7 @@ namespace MARI
                             if (line != null && line.Contains("START_BSSA_RMT"))
                             {
                                 CurrentStructure = "START_BSSA_RMT";
-                                bool hasInvalidData = false;
+                                bool rankMarginCaptured = false;
                                 do
                                 {
                                     line = sr.ReadLine();
@@ -367,9 +367,9 @@ namespace MARI
 
                                     // Each "Rank Margin" heading is followed by one header row,
                                     // which is read and skipped before the data rows.
-                                    if (!hasInvalidData && line.Contains("Rank Margin"))
+                                    if (!rankMarginCaptured && line.Contains("Rank Margin"))
                                     {
-                                        hasInvalidData = true; //Only captures the first set of "Rank Margin" RMT in the log
+                                        rankMarginCaptured = true; //Only captures the first set of "Rank Margin" RMT in the log
                                         line = sr.ReadLine();
                                         CurrentLine++;
                                         string[] rmtCutLine = null;
@@ -494,14 +494,14 @@ namespace MARI
                                 if (line.Contains("START_DIMMINFO_SYSTEM_TABLE") || line.Contains("|  Socket 0  |  Socket 1  |"))
                                 {
                                     CurrentStructure = "START_DIMMINFO_SYSTEM_TABLE";
-                                    string checkInvalidStructure = "STOP_DIMMINFO_SYSTEM_TABLE";
+                                    string stopStructure = "STOP_DIMMINFO_SYSTEM_TABLE";
 
                                     // Purley logs use START_/STOP_DIMMINFO_TABLE. The end marker
                                     // changes to match.
                                     if (LogList[CurrentLogIndex].Platform == "Purley")
                                     {
                                         CurrentStructure = "START_DIMMINFO_TABLE";
-                                        checkInvalidStructure = "STOP_DIMMINFO_TABLE";
+                                        stopStructure = "STOP_DIMMINFO_TABLE";
                                     }
 
                                     do
@@ -513,7 +513,7 @@ namespace MARI
                                         }
                                         else
                                         {
-                                            errMessage.Add("  - " + CurrentStructure + " structure does not end up correctly with corresponding " + checkInvalidStructure + " header. System information might not been cpatured correctlty.\r\n");
+                                            errMessage.Add("  - " + CurrentStructure + " structure does not end up correctly with corresponding " + stopStructure + " header. System information might not been cpatured correctlty.\r\n");
                                             break;
                                         }
 
@@ -570,11 +570,11 @@ namespace MARI
                                             LogList[CurrentLogIndex].RcVersion = line.Substring(line.IndexOf("0"), 8);
                                         }
                                     }
-                                    while (!line.Contains(checkInvalidStructure));
+                                    while (!line.Contains(stopStructure));
 
-                                    if (line != null && line.Contains(checkInvalidStructure))
+                                    if (line != null && line.Contains(stopStructure))
                                     {
-                                        CurrentStructure = checkInvalidStructure;
+                                        CurrentStructure = stopStructure;
                                     }
                                 }
                             }
@@ -811,25 +811,25 @@ namespace MARI
                     // than there are input files.
                     if (LogList[CurrentLogIndex].RankMarginResult.Count > 0)
                     {
-                        var rank_margin = new RankMarginData();
-                        rank_margin = LogList[CurrentLogIndex].GetWorstRankMargin();
+                        var rankMargin = new RankMarginData();
+                        rankMargin = LogList[CurrentLogIndex].GetWorstRankMargin();
 
                         RmtResultTbl.Rows.Add(
                                 LogList[CurrentLogIndex].FileName,
-                                rank_margin.RxDqsn,
-                                rank_margin.RxDqsp,
-                                rank_margin.RxVn,
-                                rank_margin.RxVp,
-                                rank_margin.TxDqn,
-                                rank_margin.TxDqp,
-                                rank_margin.TxVn,
-                                rank_margin.TxVp,
-                                rank_margin.Cmdn,
-                                rank_margin.Cmdp,
-                                rank_margin.CmdVn,
-                                rank_margin.CmdVp,
-                                rank_margin.Ctln,
-                                rank_margin.Ctlp
+                                rankMargin.RxDqsn,
+                                rankMargin.RxDqsp,
+                                rankMargin.RxVn,
+                                rankMargin.RxVp,
+                                rankMargin.TxDqn,
+                                rankMargin.TxDqp,
+                                rankMargin.TxVn,
+                                rankMargin.TxVp,
+                                rankMargin.Cmdn,
+                                rankMargin.Cmdp,
+                                rankMargin.CmdVn,
+                                rankMargin.CmdVp,
+                                rankMargin.Ctln,
+                                rankMargin.Ctlp
                                 );
                     }
 

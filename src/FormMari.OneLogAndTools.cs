@@ -244,13 +244,13 @@ namespace MARI
                     // Every slot of the three-dimensional DIMM table is visited. Null slots and
                     // empty part numbers are skipped, and duplicates are removed below so each
                     // part number is listed once, joined by commas.
-                    for (int cID = dimmTable.GetLowerBound(0); cID <= dimmTable.GetUpperBound(0); cID++)
+                    for (int socketID = dimmTable.GetLowerBound(0); socketID <= dimmTable.GetUpperBound(0); socketID++)
                     {
-                        for (int imcID = dimmTable.GetLowerBound(1); imcID <= dimmTable.GetUpperBound(1); imcID++)
+                        for (int channelID = dimmTable.GetLowerBound(1); channelID <= dimmTable.GetUpperBound(1); channelID++)
                         {
-                            for (int chID = dimmTable.GetLowerBound(2); chID <= dimmTable.GetUpperBound(2); chID++)
+                            for (int slotID = dimmTable.GetLowerBound(2); slotID <= dimmTable.GetUpperBound(2); slotID++)
                             {
-                                var thisDimm = dimmTable[cID, imcID, chID];
+                                var thisDimm = dimmTable[socketID, channelID, slotID];
                                 if (thisDimm != null && thisDimm.PartNumber != "")
                                 {
                                     listPartNum.Add(thisDimm.PartNumber);
@@ -262,11 +262,11 @@ namespace MARI
 
                 if (listPartNum.Count != 0)
                 {
-                    var rt1 = listPartNum.Distinct().ToArray();
-                    for (int j = 0; j < rt1.Count(); j++)
+                    var partNumbers = listPartNum.Distinct().ToArray();
+                    for (int j = 0; j < partNumbers.Count(); j++)
                     {
-                        strName.Append(rt1[j]);
-                        if(j < rt1.Count() - 1)
+                        strName.Append(partNumbers[j]);
+                        if(j < partNumbers.Count() - 1)
                         {
                             strName.Append(",");
                         }

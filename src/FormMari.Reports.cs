@@ -116,12 +116,12 @@ namespace MARI
                         
                         // Each part number is listed once, even when many slots hold the same
                         // DIMM, joined by commas.
-                        string[] distictPartNumArray = PartNumList.Distinct().ToArray<string>();
+                        string[] distinctPartNumArray = PartNumList.Distinct().ToArray<string>();
                         StringBuilder sb = new StringBuilder();
-                        for (int j = 0; j < distictPartNumArray.Count(); j++)
+                        for (int j = 0; j < distinctPartNumArray.Count(); j++)
                         {
-                            sb.Append(distictPartNumArray[j]);
-                            if (j < distictPartNumArray.Count() - 1) sb.Append(",");
+                            sb.Append(distinctPartNumArray[j]);
+                            if (j < distinctPartNumArray.Count() - 1) sb.Append(",");
                         }
                         xlWorkSheet.Cells[CurrentRow, 9] = sb.ToString();
                     }
@@ -154,23 +154,23 @@ namespace MARI
                 AddRmtResultColumns(RmtResultDT, "Rank", 2);
                 AddRmtResultColumns(SummaryTemp, "Summary", 1);
                 int MaxLogNameCount = 15;
-                String[] cmLogName = new string[LogList.Count];
+                String[] sheetNames = new string[LogList.Count];
                 for (int ln = 0; ln < LogList.Count; ln++)
                 {
                     // Sheet names are stripped of spaces and brackets, the extension is cut off
                     // and only the last 15 characters are kept. For example, "[A]
                     // run_test_long_name.log" becomes "run_test_long_name" and then
                     // "_test_long_name".
-                    cmLogName[ln] = (LogList[ln].FileName).ToString().Replace(" ", "").Replace("[", "").Replace("]", "");
+                    sheetNames[ln] = (LogList[ln].FileName).ToString().Replace(" ", "").Replace("[", "").Replace("]", "");
                     // LastIndexOf returns -1 when there is no '.', and Substring then throws,
                     // which lands in the catch below and aborts the report.
-                    cmLogName[ln] = cmLogName[ln].Substring(0, cmLogName[ln].LastIndexOf("."));
-                    if (cmLogName[ln].Length > MaxLogNameCount) cmLogName[ln] = cmLogName[ln].Substring(cmLogName[ln].Length - MaxLogNameCount, MaxLogNameCount);
+                    sheetNames[ln] = sheetNames[ln].Substring(0, sheetNames[ln].LastIndexOf("."));
+                    if (sheetNames[ln].Length > MaxLogNameCount) sheetNames[ln] = sheetNames[ln].Substring(sheetNames[ln].Length - MaxLogNameCount, MaxLogNameCount);
                 }
                 //check duplication
-                if (cmLogName.Length != cmLogName.Distinct().Count())
+                if (sheetNames.Length != sheetNames.Distinct().Count())
                 {
-                    for (int ln = 0; ln < LogList.Count; ln++) cmLogName[ln] = "Log" + (ln + 1);
+                    for (int ln = 0; ln < LogList.Count; ln++) sheetNames[ln] = "Log" + (ln + 1);
                 }
                 for (int ln = 0; ln < LogList.Count; ln++)
                 {
@@ -208,7 +208,7 @@ namespace MARI
                             RmtResultDT.AsEnumerable().Min(r => r.Field<int>("Ctl+")));
                         xlWorkBook.Sheets.Add(After: xlWorkBook.Sheets[xlWorkBook.Sheets.Count]);
                         xlWorkSheet = (Excel.Worksheet)xlWorkBook.ActiveSheet;
-                        xlWorkSheet.Name = cmLogName[ln];
+                        xlWorkSheet.Name = sheetNames[ln];
                         range = (Excel.Range)xlWorkSheet.Cells[1, 1];
                         range.EntireColumn.ColumnWidth = 45;
                         CurrentRow = 1;
@@ -391,10 +391,10 @@ namespace MARI
         private void InsertConfidentialTag(Excel.Worksheet wsheet, int row)
         {
             wsheet.Cells[row, 1] = "Intel Confidential / Customer Confidential";
-            Excel.Range Carange = wsheet.Range[wsheet.Cells[row, 1], wsheet.Cells[row, 1]];
-            Carange.Font.Color = Excel.XlRgbColor.rgbRed;
-            Carange.Font.Bold = true;
-            Carange.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
+            Excel.Range tagRange = wsheet.Range[wsheet.Cells[row, 1], wsheet.Cells[row, 1]];
+            tagRange.Font.Color = Excel.XlRgbColor.rgbRed;
+            tagRange.Font.Bold = true;
+            tagRange.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
         }
         
         private void ReportGenCsv(String fileName)

@@ -270,8 +270,8 @@ namespace MARI
 			using (NextLvDT)
 			{
 				DataGridView TargetDGV = dGvSocketView;
-				string StrTemp = null;
-				int NumLoop = 0;
+				string NextLvPrefix = null;
+				int NextLvCount = 0;
 				switch (scope)
 				{
 					case "Reload":
@@ -282,8 +282,8 @@ namespace MARI
 						dGvLaneView.DataSource = null;
 						TargetDGV = dGvSocketView;
 						AddRmtResultColumnsStats(NextLvDT, "Socket", 1);
-						StrTemp = "N";
-						NumLoop = 8;
+						NextLvPrefix = "N";
+						NextLvCount = 8;
 						break;
 					case "Socket":
 						dGvChannelView.DataSource = null;
@@ -292,8 +292,8 @@ namespace MARI
 						dGvLaneView.DataSource = null;
 						TargetDGV = dGvChannelView;
 						AddRmtResultColumnsStats(NextLvDT, "Channel", 1);
-						StrTemp = ".C";
-						NumLoop = 8;
+						NextLvPrefix = ".C";
+						NextLvCount = 8;
 						break;
 					case "Channel":
 						dGvDimmView.DataSource = null;
@@ -301,16 +301,16 @@ namespace MARI
 						dGvLaneView.DataSource = null;
 						TargetDGV = dGvDimmView;
 						AddRmtResultColumnsStats(NextLvDT, "Dimm", 1);
-						StrTemp = ".D";
-						NumLoop = 2;
+						NextLvPrefix = ".D";
+						NextLvCount = 2;
 						break;
 					case "Dimm":
 						dGvRankView.DataSource = null;
 						dGvLaneView.DataSource = null;
 						TargetDGV = dGvRankView;
 						AddRmtResultColumnsStats(NextLvDT, "Rank", 1);
-						StrTemp = ".R";
-						NumLoop = 4;
+						NextLvPrefix = ".R";
+						NextLvCount = 4;
 						break;
 				}
 				// Needs CommonGuideline to be set, because reading its "Guideline" field throws
@@ -318,11 +318,11 @@ namespace MARI
 				// DDR5 becomes "N0.C1.D0.SC0.R0", "N0.C1.D0.SC1.R0", and so on.
 				int LoopSC = scope == "Dimm" && CommonGuideline.Field<string>("Guideline").Contains("DDR5") ? 2 : 1; // DDR5 truncation is managed in guideline.
 
-				for (int i = 0; i < NumLoop; i++)
+				for (int i = 0; i < NextLvCount; i++)
 				{
 					for (int j = 0; j < LoopSC; j++)
 					{
-						string NextLvLabel = LoopSC > 1 ? $"{label}.SC{j}{StrTemp}{i}" : $"{label}{StrTemp}{i}";
+						string NextLvLabel = LoopSC > 1 ? $"{label}.SC{j}{NextLvPrefix}{i}" : $"{label}{NextLvPrefix}{i}";
 						// This is a substring match, so every rank record whose label contains the
 						// child prefix is pooled into that row's statistic.
 						List<RankMarginData> NextLvData = MagRankAll.Where(RankData => RankData.Label.Contains(NextLvLabel)).ToList();

@@ -100,7 +100,7 @@ namespace MARI.Tests
             Harness.Get<TextBox>(renamer, "tbPrefix").Text = "run_";
             Assert.Equal("1", Harness.Get<TextBox>(renamer, "tbNumber").Text);
             Harness.Get<TextBox>(renamer, "tbNumber").Text = "5";
-            Harness.DropFiles(renamer, "tbLogScissors", files);
+            Harness.DropFiles(renamer, "tbRenameFiles", files);
 
             Assert.Equal("Log1.txt", File.ReadAllText(Path.Combine(folder, "run_5.txt")));
             Assert.Equal("log2.txt", File.ReadAllText(Path.Combine(folder, "run_6.txt")));
@@ -120,7 +120,7 @@ namespace MARI.Tests
             Harness.Get<TextBox>(renamer, "tbPrefix").Text = "node";
             Harness.Get<CheckBox>(renamer, "cbCopy").Checked = true;
             Harness.Get<TextBox>(renamer, "tbCopy").Text = target;
-            Harness.DropFiles(renamer, "tbLogScissors", source);
+            Harness.DropFiles(renamer, "tbRenameFiles", source);
 
             Assert.Equal("margins", File.ReadAllText(Path.Combine(target, "node1.log")));
             Assert.True(File.Exists(source));
@@ -133,7 +133,7 @@ namespace MARI.Tests
             string file = Path.Combine(Harness.NewFolder(), "COM3_capture");
             File.WriteAllText(file, "boot");
             Harness.Get<TextBox>(renamer, "tbPrefix").Text = "ext++";
-            Harness.DropFiles(renamer, "tbLogScissors", file);
+            Harness.DropFiles(renamer, "tbRenameFiles", file);
 
             Assert.Equal("boot", File.ReadAllText(file + ".log"));
             Assert.False(File.Exists(file));
