@@ -1354,7 +1354,7 @@ namespace MARI
 
             AddRmtResultColumnsStats(Mags, "Stats", 1);
 
-            List<RankMarginData> MagStatsDqs = MagStats.Where(RankData => RankData.RxDqsn != 255).ToList<RankMarginData>();
+            List<RankMarginData> MagStatsDqs = MagStats.Where(RankData => RankData.RxDqsn != 255).ToList();
 
             if ((Request == "ALL") || (Request == "MAX"))
             {
@@ -1450,21 +1450,21 @@ namespace MARI
                 {
                     if (MagStatsDqs.Count() != 0)
                     {
-                        RxDqsnStdev = Math.Sqrt(MagStatsDqs.Sum(rmt => ((double)rmt.RxDqsn - RxDqsnMean) * ((double)rmt.RxDqsn - RxDqsnMean)) / (MagStatsDqs.Count() - 1)); 
-                        RxDqspStdev = Math.Sqrt(MagStatsDqs.Sum(rmt => ((double)rmt.RxDqsp - RxDqspMean) * ((double)rmt.RxDqsp - RxDqspMean)) / (MagStatsDqs.Count() - 1));
-                        RxVnStdev = Math.Sqrt(MagStatsDqs.Sum(rmt => ((double)rmt.RxVn - RxVnMean) * ((double)rmt.RxVn - RxVnMean)) / (MagStatsDqs.Count() - 1));
-                        RxVpStdev = Math.Sqrt(MagStatsDqs.Sum(rmt => ((double)rmt.RxVp - RxVpMean) * ((double)rmt.RxVp - RxVpMean)) / (MagStatsDqs.Count() - 1));
-                        TxDqnStdev = Math.Sqrt(MagStatsDqs.Sum(rmt => ((double)rmt.TxDqn - TxDqnMean) * ((double)rmt.TxDqn - TxDqnMean)) / (MagStatsDqs.Count() - 1));
-                        TxDqpStdev = Math.Sqrt(MagStatsDqs.Sum(rmt => ((double)rmt.TxDqp - TxDqpMean) * ((double)rmt.TxDqp - TxDqpMean)) / (MagStatsDqs.Count() - 1));
-                        TxVnStdev = Math.Sqrt(MagStatsDqs.Sum(rmt => ((double)rmt.TxVn - TxVnMean) * ((double)rmt.TxVn - TxVnMean)) / (MagStatsDqs.Count() - 1));
-                        TxVpStdev = Math.Sqrt(MagStatsDqs.Sum(rmt => ((double)rmt.TxVp - TxVpMean) * ((double)rmt.TxVp - TxVpMean)) / (MagStatsDqs.Count() - 1));
-                        CmdnStdev = Math.Sqrt(MagStatsDqs.Sum(rmt => ((double)rmt.Cmdn - CmdnMean) * ((double)rmt.Cmdn - CmdnMean)) / (MagStatsDqs.Count() - 1));
-                        CmdpStdev = Math.Sqrt(MagStatsDqs.Sum(rmt => ((double)rmt.Cmdp - CmdpMean) * ((double)rmt.Cmdp - CmdpMean)) / (MagStatsDqs.Count() - 1));
+                        RxDqsnStdev = Math.Sqrt(MagStatsDqs.Sum(rmt => (rmt.RxDqsn - RxDqsnMean) * (rmt.RxDqsn - RxDqsnMean)) / (MagStatsDqs.Count() - 1)); 
+                        RxDqspStdev = Math.Sqrt(MagStatsDqs.Sum(rmt => (rmt.RxDqsp - RxDqspMean) * (rmt.RxDqsp - RxDqspMean)) / (MagStatsDqs.Count() - 1));
+                        RxVnStdev = Math.Sqrt(MagStatsDqs.Sum(rmt => (rmt.RxVn - RxVnMean) * (rmt.RxVn - RxVnMean)) / (MagStatsDqs.Count() - 1));
+                        RxVpStdev = Math.Sqrt(MagStatsDqs.Sum(rmt => (rmt.RxVp - RxVpMean) * (rmt.RxVp - RxVpMean)) / (MagStatsDqs.Count() - 1));
+                        TxDqnStdev = Math.Sqrt(MagStatsDqs.Sum(rmt => (rmt.TxDqn - TxDqnMean) * (rmt.TxDqn - TxDqnMean)) / (MagStatsDqs.Count() - 1));
+                        TxDqpStdev = Math.Sqrt(MagStatsDqs.Sum(rmt => (rmt.TxDqp - TxDqpMean) * (rmt.TxDqp - TxDqpMean)) / (MagStatsDqs.Count() - 1));
+                        TxVnStdev = Math.Sqrt(MagStatsDqs.Sum(rmt => (rmt.TxVn - TxVnMean) * (rmt.TxVn - TxVnMean)) / (MagStatsDqs.Count() - 1));
+                        TxVpStdev = Math.Sqrt(MagStatsDqs.Sum(rmt => (rmt.TxVp - TxVpMean) * (rmt.TxVp - TxVpMean)) / (MagStatsDqs.Count() - 1));
+                        CmdnStdev = Math.Sqrt(MagStatsDqs.Sum(rmt => (rmt.Cmdn - CmdnMean) * (rmt.Cmdn - CmdnMean)) / (MagStatsDqs.Count() - 1));
+                        CmdpStdev = Math.Sqrt(MagStatsDqs.Sum(rmt => (rmt.Cmdp - CmdpMean) * (rmt.Cmdp - CmdpMean)) / (MagStatsDqs.Count() - 1));
                     }
-                    CmdVnStdev = Math.Sqrt(MagStats.Sum(rmt => ((double)rmt.CmdVn - CmdVnMean) * ((double)rmt.CmdVn - CmdVnMean)) / (MagStats.Count() - 1));
-                    CmdVpStdev = Math.Sqrt(MagStats.Sum(rmt => ((double)rmt.CmdVp - CmdVpMean) * ((double)rmt.CmdVp - CmdVpMean)) / (MagStats.Count() - 1));
-                    CtlnStdev = Math.Sqrt(MagStats.Sum(rmt => ((double)rmt.Ctln - CtlnMean) * ((double)rmt.Ctln - CtlnMean)) / (MagStats.Count() - 1));
-                    CtlpStdev = Math.Sqrt(MagStats.Sum(rmt => ((double)rmt.Ctlp - CtlpMean) * ((double)rmt.Ctlp - CtlpMean)) / (MagStats.Count() - 1));
+                    CmdVnStdev = Math.Sqrt(MagStats.Sum(rmt => (rmt.CmdVn - CmdVnMean) * (rmt.CmdVn - CmdVnMean)) / (MagStats.Count() - 1));
+                    CmdVpStdev = Math.Sqrt(MagStats.Sum(rmt => (rmt.CmdVp - CmdVpMean) * (rmt.CmdVp - CmdVpMean)) / (MagStats.Count() - 1));
+                    CtlnStdev = Math.Sqrt(MagStats.Sum(rmt => (rmt.Ctln - CtlnMean) * (rmt.Ctln - CtlnMean)) / (MagStats.Count() - 1));
+                    CtlpStdev = Math.Sqrt(MagStats.Sum(rmt => (rmt.Ctlp - CtlpMean) * (rmt.Ctlp - CtlpMean)) / (MagStats.Count() - 1));
 
                     if (MagStatsDqs.Count() != 0)
                     {
@@ -1482,7 +1482,7 @@ namespace MARI
             {
                 for (int j = 1; j < Mags.Columns.Count; j++)
                 {
-                    row[j] = (double)Math.Round((double)(row[j]), 2);
+                    row[j] = Math.Round((double)row[j], 2);
                 }
             }
 

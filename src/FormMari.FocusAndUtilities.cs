@@ -55,31 +55,14 @@ namespace MARI
             // deviation sums below are taken around them.
             if (Request == "ALL" || Request == "MEAN" || Request == "STDEV.S")
             {
-                double RxDqsn_m = 0.0;
-                double RxDqsp_m = 0.0;
-                double RxVn_m = 0.0;
-                double RxVp_m = 0.0;
-                double TxDqn_m = 0.0;
-                double TxDqp_m = 0.0;
-                double TxVn_m = 0.0;
-                double TxVp_m = 0.0;
-                double RxDqsn_s = 0.0;
-                double RxDqsp_s = 0.0;
-                double RxVn_s = 0.0;
-                double RxVp_s = 0.0;
-                double TxDqn_s = 0.0;
-                double TxDqp_s = 0.0;
-                double TxVn_s = 0.0;
-                double TxVp_s = 0.0;
-
-                RxDqsn_m = MagStats.Average(rmt => rmt.RxDqsn);
-                RxDqsp_m = MagStats.Average(rmt => rmt.RxDqsp);
-                RxVn_m = MagStats.Average(rmt => rmt.RxVn);
-                RxVp_m = MagStats.Average(rmt => rmt.RxVp);
-                TxDqn_m = MagStats.Average(rmt => rmt.TxDqn);
-                TxDqp_m = MagStats.Average(rmt => rmt.TxDqp);
-                TxVn_m = MagStats.Average(rmt => rmt.TxVn);
-                TxVp_m = MagStats.Average(rmt => rmt.TxVp);
+                double RxDqsn_m = MagStats.Average(rmt => rmt.RxDqsn);
+                double RxDqsp_m = MagStats.Average(rmt => rmt.RxDqsp);
+                double RxVn_m = MagStats.Average(rmt => rmt.RxVn);
+                double RxVp_m = MagStats.Average(rmt => rmt.RxVp);
+                double TxDqn_m = MagStats.Average(rmt => rmt.TxDqn);
+                double TxDqp_m = MagStats.Average(rmt => rmt.TxDqp);
+                double TxVn_m = MagStats.Average(rmt => rmt.TxVn);
+                double TxVp_m = MagStats.Average(rmt => rmt.TxVp);
 
                 if (Request == "ALL" || Request == "MEAN")
                 {
@@ -98,14 +81,14 @@ namespace MARI
                 {
                     // Sample standard deviation divides by n - 1. With one row this divides by
                     // zero and gives NaN, and with none the Average calls above already throw.
-                    RxDqsn_s = Math.Sqrt(MagStats.Sum(rmt => (rmt.RxDqsn - RxDqsn_m) * (rmt.RxDqsn - RxDqsn_m)) / (MagStats.Count() - 1));
-                    RxDqsp_s = Math.Sqrt(MagStats.Sum(rmt => (rmt.RxDqsp - RxDqsp_m) * (rmt.RxDqsp - RxDqsp_m)) / (MagStats.Count() - 1));
-                    RxVn_s = Math.Sqrt(MagStats.Sum(rmt => (rmt.RxVn - RxVn_m) * (rmt.RxVn - RxVn_m)) / (MagStats.Count() - 1));
-                    RxVp_s = Math.Sqrt(MagStats.Sum(rmt => (rmt.RxVp - RxVp_m) * (rmt.RxVp - RxVp_m)) / (MagStats.Count() - 1));
-                    TxDqn_s = Math.Sqrt(MagStats.Sum(rmt => (rmt.TxDqn - TxDqn_m) * (rmt.TxDqn - TxDqn_m)) / (MagStats.Count() - 1));
-                    TxDqp_s = Math.Sqrt(MagStats.Sum(rmt => (rmt.TxDqp - TxDqp_m) * (rmt.TxDqp - TxDqp_m)) / (MagStats.Count() - 1));
-                    TxVn_s = Math.Sqrt(MagStats.Sum(rmt => (rmt.TxVn - TxVn_m) * (rmt.TxVn - TxVn_m)) / (MagStats.Count() - 1));
-                    TxVp_s = Math.Sqrt(MagStats.Sum(rmt => (rmt.TxVp - TxVp_m) * (rmt.TxVp - TxVp_m)) / (MagStats.Count() - 1));
+                    double RxDqsn_s = Math.Sqrt(MagStats.Sum(rmt => (rmt.RxDqsn - RxDqsn_m) * (rmt.RxDqsn - RxDqsn_m)) / (MagStats.Count() - 1));
+                    double RxDqsp_s = Math.Sqrt(MagStats.Sum(rmt => (rmt.RxDqsp - RxDqsp_m) * (rmt.RxDqsp - RxDqsp_m)) / (MagStats.Count() - 1));
+                    double RxVn_s = Math.Sqrt(MagStats.Sum(rmt => (rmt.RxVn - RxVn_m) * (rmt.RxVn - RxVn_m)) / (MagStats.Count() - 1));
+                    double RxVp_s = Math.Sqrt(MagStats.Sum(rmt => (rmt.RxVp - RxVp_m) * (rmt.RxVp - RxVp_m)) / (MagStats.Count() - 1));
+                    double TxDqn_s = Math.Sqrt(MagStats.Sum(rmt => (rmt.TxDqn - TxDqn_m) * (rmt.TxDqn - TxDqn_m)) / (MagStats.Count() - 1));
+                    double TxDqp_s = Math.Sqrt(MagStats.Sum(rmt => (rmt.TxDqp - TxDqp_m) * (rmt.TxDqp - TxDqp_m)) / (MagStats.Count() - 1));
+                    double TxVn_s = Math.Sqrt(MagStats.Sum(rmt => (rmt.TxVn - TxVn_m) * (rmt.TxVn - TxVn_m)) / (MagStats.Count() - 1));
+                    double TxVp_s = Math.Sqrt(MagStats.Sum(rmt => (rmt.TxVp - TxVp_m) * (rmt.TxVp - TxVp_m)) / (MagStats.Count() - 1));
 
                     rmtDataTbl.Rows.Add("STDEV.S",
                                         RxDqsn_s,
@@ -153,8 +136,8 @@ namespace MARI
                 Dictionary<int, string> Lane = new Dictionary<int, string>();
                 // DDR5 guidelines give two sub-channels of 40 lanes each. Anything else is treated
                 // as one set of 72 lanes.
-                int scValue = (Convert.ToString(CommonGuideline.Field<string>("Guideline")).Contains("DDR5") == true) ? 2 : 1;
-                int laneValue = (Convert.ToString(CommonGuideline.Field<string>("Guideline")).Contains("DDR5") == true) ? 40 : 72;
+                int scValue = CommonGuideline.Field<string>("Guideline").Contains("DDR5") ? 2 : 1;
+                int laneValue = CommonGuideline.Field<string>("Guideline").Contains("DDR5") ? 40 : 72;
                 for (int k = 0; k < scValue; k++)
                 {
                     for (int l = 0; l < laneValue; l++)
@@ -271,7 +254,7 @@ namespace MARI
             String labelsc = cbFocusLane.Text.Contains("SC") ? ".SC" + cbFocusLane.Text.Substring(cbFocusLane.Text.IndexOf("SC") + 2, 1) : "";
             // Takes the two digits after "Lane", so "Lane05" becomes ".L05". This relies on the
             // zero-padded lane names built in InitializeFocus.
-            String labelln = ".L" + cbFocusLane.Text.Substring(cbFocusLane.Text.IndexOf("Lane") + 4, 2); ;
+            String labelln = ".L" + cbFocusLane.Text.Substring(cbFocusLane.Text.IndexOf("Lane") + 4, 2);
             // Matching is by substring on Label. An empty labelsc matches every label.
             List<LaneMarginData> FocusData = MagLaneAll.Where(LaneData => LaneData.Label.Contains(labelln)).Where(LaneData => LaneData.Label.Contains(labelsc)).ToList();
 

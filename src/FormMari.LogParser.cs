@@ -121,8 +121,7 @@ namespace MARI
                     LogList[CurrentLogIndex].FileNameFull = fileNameFull;
 
                     sr = new StreamReader(InputFiles[logIndex]);
-                    string line = null;
-                    line = sr.ReadLine();
+                    string line = sr.ReadLine();
                     CurrentLine = 1;
 
                     // Handshake with bwLogParser_ProgressChanged. errMessage still holds the
@@ -811,8 +810,7 @@ namespace MARI
                     // than there are input files.
                     if (LogList[CurrentLogIndex].RankMarginResult.Count > 0)
                     {
-                        var rankMargin = new RankMarginData();
-                        rankMargin = LogList[CurrentLogIndex].GetWorstRankMargin();
+                        var rankMargin = LogList[CurrentLogIndex].GetWorstRankMargin();
 
                         RmtResultTbl.Rows.Add(
                                 LogList[CurrentLogIndex].FileName,

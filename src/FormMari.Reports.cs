@@ -50,12 +50,9 @@ namespace MARI
 
                 //create worksheet 1 - Info
                 xlWorkBook.Author = "Memory Assistant for Intel® Xeon® Platforms";
-                xlWorkSheet = (Excel.Worksheet)xlWorkBook.Sheets[1];
-                // Sheet 1 of a new workbook is also its active sheet, so this re-read yields the
-                // same sheet.
                 xlWorkSheet = (Excel.Worksheet)xlWorkBook.ActiveSheet;
                 xlWorkSheet.Name = "Info";
-                Excel.Range range = (Excel.Range)xlWorkSheet.Cells[1, 1];
+                Excel.Range range;
                 for (int col = 1; col < 10; col++)
                 {
                     range = (Excel.Range)xlWorkSheet.Cells[1, col];
@@ -116,7 +113,7 @@ namespace MARI
                         
                         // Each part number is listed once, even when many slots hold the same
                         // DIMM, joined by commas.
-                        string[] distinctPartNumArray = PartNumList.Distinct().ToArray<string>();
+                        string[] distinctPartNumArray = PartNumList.Distinct().ToArray();
                         StringBuilder sb = new StringBuilder();
                         for (int j = 0; j < distinctPartNumArray.Count(); j++)
                         {
@@ -148,10 +145,7 @@ namespace MARI
                 CheckMarginExcel(xlWorkSheet, RmtResultTbl, RmtResultSum, 0);
 
                 //write other worksheets
-                DataTable RmtResultDT = new DataTable();
-                DataTable RmtResultTemp = new DataTable();
                 DataTable SummaryTemp = new DataTable();
-                AddRmtResultColumns(RmtResultDT, "Rank", 2);
                 AddRmtResultColumns(SummaryTemp, "Summary", 1);
                 int MaxLogNameCount = 15;
                 String[] sheetNames = new string[LogList.Count];
@@ -161,7 +155,7 @@ namespace MARI
                     // and only the last 15 characters are kept. For example, "[A]
                     // run_test_long_name.log" becomes "run_test_long_name" and then
                     // "_test_long_name".
-                    sheetNames[ln] = (LogList[ln].FileName).ToString().Replace(" ", "").Replace("[", "").Replace("]", "");
+                    sheetNames[ln] = LogList[ln].FileName.Replace(" ", "").Replace("[", "").Replace("]", "");
                     // LastIndexOf returns -1 when there is no '.', and Substring then throws,
                     // which lands in the catch below and aborts the report.
                     sheetNames[ln] = sheetNames[ln].Substring(0, sheetNames[ln].LastIndexOf("."));
@@ -174,16 +168,12 @@ namespace MARI
                 }
                 for (int ln = 0; ln < LogList.Count; ln++)
                 {
-                    RmtResultDT.Clear();
-                    // The extracted table replaces RmtResultDT, so clearing it beforehand only
-                    // empties the previous log's table.
-                    RmtResultDT = ExtractRmtResultFromLog(ln);
+                    DataTable RmtResultDT = ExtractRmtResultFromLog(ln);
                     // Logs without rank margin data get no sheet, so the sheet count can be lower
                     // than the log count.
                     if (RmtResultDT.Rows.Count != 0)
                     {
-                        RmtResultTemp.Clear();
-                        RmtResultTemp = PutStarToDT(RmtResultDT);
+                        DataTable RmtResultTemp = PutStarToDT(RmtResultDT);
                         SummaryTemp.Clear();
                         // The guideline row comes first so CheckMarginExcel and ExportDTToSheet
                         // see it as the reference row.
@@ -306,7 +296,7 @@ namespace MARI
         private int ExportDTToSheet(DataTable srcDT, Excel.Worksheet wsheet, int CurrentRow)
         {
             Excel.Range range;
-            for (int col = 0; col < srcDT.Columns.Count; col++) wsheet.Cells[CurrentRow, col + 1] = srcDT.Columns[col].ColumnName.ToString();
+            for (int col = 0; col < srcDT.Columns.Count; col++) wsheet.Cells[CurrentRow, col + 1] = srcDT.Columns[col].ColumnName;
             wsheet.Range[wsheet.Cells[CurrentRow, 1], wsheet.Cells[CurrentRow, srcDT.Columns.Count]].Interior.ColorIndex = 23;
             wsheet.Range[wsheet.Cells[CurrentRow, 1], wsheet.Cells[CurrentRow, srcDT.Columns.Count]].Font.Color = Excel.XlRgbColor.rgbWhite;
             wsheet.Range[wsheet.Cells[CurrentRow, 1], wsheet.Cells[CurrentRow, srcDT.Columns.Count]].Cells.Borders.LineStyle = Excel.XlLineStyle.xlContinuous;
@@ -402,17 +392,12 @@ namespace MARI
             // Write RankMargin Result to CSV
             using (StreamWriter sw = new StreamWriter(fileName))
             {
-                DataTable RmtResultDT = new DataTable();
-                DataTable RmtResultTemp = new DataTable();
-                AddRmtResultColumns(RmtResultDT, "Rank", 2);
                 for (int ln = 0; ln < LogList.Count; ln++)
                 {
-                    RmtResultDT.Clear();
-                    RmtResultDT = ExtractRmtResultFromLog(ln);
+                    DataTable RmtResultDT = ExtractRmtResultFromLog(ln);
                     if (RmtResultDT.Rows.Count != 0)
                     {
-                        RmtResultTemp.Clear();
-                        RmtResultTemp = PutStarToDT(RmtResultDT);
+                        DataTable RmtResultTemp = PutStarToDT(RmtResultDT);
 
                         //header, before the first log that has rank margin rows
                         if (LogList.Take(ln).All(log => log.RankMarginResult.Count == 0))

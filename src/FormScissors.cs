@@ -21,11 +21,10 @@ namespace MARI
 
         private void tbLogScissors_DragDrop(object sender, DragEventArgs e)
         {
-            string[] filesInput = null;
             string[] groupInput = (string[])e.Data.GetData(DataFormats.FileDrop, false) ?? new string[0];
             // A drop is refused entirely if any file is not .log or .txt, so mixed drops split
             // nothing.
-            filesInput = groupInput.Where(f => Path.GetExtension(f).ToLower() == ".log" || Path.GetExtension(f).ToLower() == ".txt").ToArray();
+            string[] filesInput = groupInput.Where(f => Path.GetExtension(f).ToLower() == ".log" || Path.GetExtension(f).ToLower() == ".txt").ToArray();
 
             if (filesInput.Length != groupInput.Length || filesInput == null || filesInput.Length == 0)
             {
@@ -64,8 +63,7 @@ namespace MARI
 
 
                 StreamReader sr = new StreamReader(filesInput[i]);
-                string line;
-                line = sr.ReadLine();
+                string line = sr.ReadLine();
                 while (line != null)
                 {
                     // Auto mode opens a part at a processor detection or START_MRC_RUN line and
