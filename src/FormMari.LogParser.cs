@@ -930,7 +930,7 @@ namespace MARI
 
             // Division binds first: (1000 / n) + 1. With 3 files each step is 334, so the total
             // slightly exceeds 1000 and covers the loss from integer division.
-            int inc = 1000 / InputFiles.Length + 1;
+            int inc = progressBar1.Maximum / InputFiles.Length + 1;
             progressBar1.Increment(inc);
         }
 
@@ -972,7 +972,7 @@ namespace MARI
         private void bwLogParser_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             lbProgress.Text = Aborted ? "Aborted!" : "Parsing Done!";
-            progressBar1.Value = 1000;
+            progressBar1.Value = progressBar1.Maximum;
             if (LogList.Count > 0)
             {
                 // The logs' own guideline when they all agree. Otherwise the user picks one; with

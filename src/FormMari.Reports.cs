@@ -245,7 +245,7 @@ namespace MARI
         {
             // The bar scale of 1000 is split into LogList.Count + 4 steps. For example, 3 logs
             // give 1000 / 7 = 142 per step.
-            int progressBarStep = 1000 / (LogList.Count + 4);  //ProgressBar value step on a scale of 1000 prevents a step of 0
+            int progressBarStep = progressBar1.Maximum / (LogList.Count + 4);  //ProgressBar value step on a scale of 1000 prevents a step of 0
             progressBar1.Value = progressBarStep * e.ProgressPercentage;
             // The dot count cycles with the step number, giving a moving progress text.
             switch (e.ProgressPercentage % 5)
@@ -275,13 +275,13 @@ namespace MARI
             if (Aborted) 
             { 
                 lbProgress.Text = "Aborted!";
-                progressBar1.Value = 1000;
+                progressBar1.Value = progressBar1.Maximum;
                 tbConsoleOutput.AppendText("Generate Excel report failed.\r\n");
             }
             else
             {
                 lbProgress.Text = "Excel Generated!";
-                progressBar1.Value = 1000;
+                progressBar1.Value = progressBar1.Maximum;
                 tbConsoleOutput.AppendText("Excel report has been generated and saved to " + OutputFile + ".\r\n");
             }
 
